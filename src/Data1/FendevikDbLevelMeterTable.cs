@@ -4,8 +4,8 @@ using System.Linq;
 using BLToolkit.Data.Linq;
 using BLToolkit.Mapping;
 using BLToolkit.DataAccess;
+using ConverterDBPostgresqlZenlatorOffices.Data2;
 
-using ElnoVex.Common;
 
 namespace ConverterDBPostgresqlZenlatorOffices.Data1
 {

@@ -3,7 +3,6 @@ using System;
 using BLToolkit.Mapping;
 using BLToolkit.DataAccess;
 
-using ElnoVex.Common;
 
 namespace ConverterDBPostgresqlZenlatorOffices.Data1
 {

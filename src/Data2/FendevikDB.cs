@@ -49,6 +49,19 @@ namespace ConverterDBPostgresqlZenlatorOffices.Data2
         }
     }
 
+    /// <summary>
+    /// BLToolkit data provider whose connections are Npgsql connections.
+    /// </summary>
+    public class PostgreSQLDataProvider2 : DataProviderBase
+    {
+        public override string Name { get { return "PostgreSQL"; } }
+
+        public override IDbConnection CreateConnectionObject()
+        {
+            return new NpgsqlConnection();
+        }
+    }
+
     #region FendevikDB
     /// <summary>
     /// Database Schema FendevikDB
@@ -118,7 +131,7 @@ namespace ConverterDBPostgresqlZenlatorOffices.Data2
 
         public Table<FendevikDbOrganizations> Organizations { get { return GetTable<FendevikDbOrganizations>(); } }
 
-        public Table<FendevikDbAccountTransactions> AccountTransactions { get { return GetTable<FendevikDbAccountTransactions>(); } }
+        public Table<Data1.FendevikDbAccountTransactions> AccountTransactions { get { return GetTable<Data1.FendevikDbAccountTransactions>(); } }
 
         public Table<FendevikDbFuelPrices> FuelPrices { get { return GetTable<FendevikDbFuelPrices>(); } }
 

@@ -1,0 +1,1 @@
+UPDATE version SET major = 4, minor = 37;

@@ -1,0 +1,1 @@
+UPDATE version SET major = 5, minor = 3;
