@@ -25,5 +25,34 @@ namespace ConverterDBPostgresqlZenlatorOffices.Tests
             }
             return Server + ";Database=" + name;
         }
+
+        /// <summary>
+        /// A new database whose schema the program's own DBInit.CreateNewDB built for the language;
+        /// MainForm._connectionDB2 is left open on it.
+        /// </summary>
+        public static string NewSchema(string language = "ru")
+        {
+            var connectionString = NewDatabase();
+            var settings = new ProgrammSettings();
+            try { settings.Language = language; } catch (Exception) { }
+            ParametrsProgrammSettings.Instance = settings;
+            MainForm._connectionDB2 = new NpgsqlConnection(connectionString);
+            MainForm._connectionDB2.Open();
+            SQL.DBInit.CreateNewDB();
+            return connectionString;
+        }
+
+        /// <summary>Runs the SQL with the values bound to @p0, @p1 and so on; returns the first cell.</summary>
+        public static object Sql(string connectionString, string sql, params object[] values)
+        {
+            using (var connection = new NpgsqlConnection(connectionString))
+            {
+                connection.Open();
+                var command = new NpgsqlCommand(sql, connection);
+                for (int i = 0; i < values.Length; i++)
+                    command.Parameters.AddWithValue("p" + i, values[i]);
+                return command.ExecuteScalar();
+            }
+        }
     }
 }
