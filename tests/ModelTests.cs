@@ -34,5 +34,34 @@ namespace ConverterDBPostgresqlZenlatorOffices.Tests
             Assert.True(v4_72 != v5_0);
             Assert.False((DBVersion)null == (DBVersion)null);
         }
+
+        [Fact]
+        public void PouringsRoundVolumesAndInvertFirstEdit()
+        {
+            var p = new Data1.DbPourings { InvoiceVolume = 1000.126, FactLitre = 0.125, MetreStickDeltaVolume = 1.234 };
+            Assert.Equal(1000.13, p.InvoiceVolume);
+            Assert.Equal(0.12, p.FactLitre);
+            Assert.Equal(1.234, p.MetreStickDeltaVolume);
+            p.FirstEdit = false;
+            Assert.Equal(1, p._FirstEdit);
+            p._FirstEdit = -1;
+            Assert.False(p.FirstEdit);
+            p.FirstEdit = true;
+            Assert.Equal(0, p._FirstEdit);
+            Assert.Throws<System.ArgumentOutOfRangeException>(() => p.DateTimeOperation = -1);
+        }
+
+        [Fact]
+        public void CommaToDotCloneAndCloseWithoutConnection()
+        {
+            Assert.Equal("12.5", Convert.ToDouble("12,5"));
+            var tank = new Data1.DbTanks { Id = 3, IdGroup = 4 };
+            var copy = (Data1.DbTanks)tank.Clone();
+            copy.IdGroup = null;
+            Assert.Equal(4, tank.IdGroup);
+            Assert.Equal(3, copy.Id);
+            Data1.FendevikDBConnection.Connection = null;
+            Data1.FendevikDBConnection.Close();
+        }
     }
 }
