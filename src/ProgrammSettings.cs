@@ -155,11 +155,11 @@ namespace ConverterDBPostgresqlZenlatorOffices
         public bool ReadConfig()
         {
             _valid = false;
-            // Looks for the file relative to the current working directory, not the path
-            // GetPathToConfig builds from the exe location.
-            if (!File.Exists("program_config.xml")) { return false; }
+            // Looks for the file beside the exe, as ConfigExist does, whatever the working directory.
+            var path = this.GetPathToConfig("program_config.xml");
+            if (!File.Exists(path)) { return false; }
 
-            XDocument xml = XDocument.Load("program_config.xml");
+            XDocument xml = XDocument.Load(path);
 
             var elements = from t in xml.Root.Elements("run_many") select t;
             int resultInt;
@@ -217,12 +217,10 @@ namespace ConverterDBPostgresqlZenlatorOffices
 
         private string GetPathToConfig(string name_config)
         {
-            // Get Location of .exe
-            var directory = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase);
             // Get Location of .exe as a URI, as this has the full path as a Uri (file://) so it will detect the network
-            var uri = new Uri(directory);
+            var uri = new Uri(Assembly.GetExecutingAssembly().CodeBase);
             // use LocalPath to get the fully functioning path, including network locations
-            return uri.LocalPath + @"\" + name_config;
+            return Path.Combine(Path.GetDirectoryName(uri.LocalPath), name_config);
         }
     }
 }

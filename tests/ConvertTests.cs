@@ -54,6 +54,21 @@ namespace ConverterDBPostgresqlZenlatorOffices.Tests
         }
 
         [Fact]
+        public void CreateThrowsTheFailingScriptsOwnError()
+        {
+            var db = Pg.NewDatabase();
+            Pg.Sql(db, "CREATE TABLE communication (id bigint)");
+            ParametrsProgrammSettings.Instance = new ProgrammSettings { Language = "en" };
+            MainForm._connectionDB2 = new Npgsql.NpgsqlConnection(db);
+            MainForm._connectionDB2.Open();
+
+            var error = Assert.Throws<Npgsql.PostgresException>(() => SQL.DBInit.CreateNewDB());
+            MainForm._connectionDB2.Close();
+
+            Assert.Equal("42809", error.SqlState);
+        }
+
+        [Fact]
         public void UpdateRunsOnlyNewerPatches()
         {
             var db = Pg.NewSchema();

@@ -32,7 +32,9 @@ namespace ConverterDBPostgresqlZenlatorOffices.Tests
             Assert.True(v5_0 == new DBVersion(5, 0, "c.sql"));
             Assert.True(v5_0.Equals(new DBVersion(5, 0, null)));
             Assert.True(v4_72 != v5_0);
-            Assert.False((DBVersion)null == (DBVersion)null);
+            Assert.True((DBVersion)null == (DBVersion)null);
+            Assert.False(v5_0 == null);
+            Assert.True(null != v5_0);
         }
 
         [Fact]

@@ -6,18 +6,25 @@ namespace ConverterDBPostgresqlZenlatorOffices.Tests
 {
     public class SettingsTests : IDisposable
     {
+        // The config beside the program, read while the working directory is another folder.
+        static readonly string ConfigPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "program_config.xml");
         readonly string _oldDirectory = Environment.CurrentDirectory;
+        readonly string _oldConfig = File.ReadAllText(ConfigPath);
 
         public SettingsTests()
         {
             Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
         }
 
-        public void Dispose() => Environment.CurrentDirectory = _oldDirectory;
+        public void Dispose()
+        {
+            Environment.CurrentDirectory = _oldDirectory;
+            File.WriteAllText(ConfigPath, _oldConfig);
+        }
 
         static ProgrammSettings Read(string tags, out bool result)
         {
-            File.WriteAllText("program_config.xml", "<config>" + tags + "</config>");
+            File.WriteAllText(ConfigPath, "<config>" + tags + "</config>");
             var settings = new ProgrammSettings { Doze = 7 };
             result = settings.ReadConfig();
             return settings;
@@ -63,6 +70,8 @@ namespace ConverterDBPostgresqlZenlatorOffices.Tests
         [Fact]
         public void NoFileGivesFalse()
         {
+            File.WriteAllText("program_config.xml", File.ReadAllText(ConfigPath));
+            File.Delete(ConfigPath);
             Assert.False(new ProgrammSettings().ReadConfig());
         }
     }

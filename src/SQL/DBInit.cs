@@ -154,10 +154,10 @@ namespace ConverterDBPostgresqlZenlatorOffices.SQL
                     AlterDataBaseSQL(MainScript);
                 }
                 AlterDataBaseSQL(ViewsScript);
-            } catch
+            } catch (System.ArgumentException)
             {
-                // If the culture name cannot be parsed or any script fails, the Russian main
-                // script and the views script run again from the start.
+                // If the culture name is missing or cannot be parsed, the Russian main script and
+                // the views script run; a failing script throws its own error.
                 AlterDataBaseSQL(MainScript);
                 AlterDataBaseSQL(ViewsScript);
             }

@@ -18,13 +18,14 @@ namespace ConverterDBPostgresqlZenlatorOffices.SQL
         /// </summary>
         public static bool operator ==(DBVersion v1, DBVersion v2)
         {
-            // Two nulls compare as not equal, and a single null argument throws on member access.
-            if (((object)v1 == null) && ((object)v2 == null)) return false;
+            // Two nulls are equal; a single null is equal to nothing.
+            if (((object)v1 == null) || ((object)v2 == null)) return (object)v1 == (object)v2;
             if ((v1.Major == v2.Major) && (v1.Minor == v2.Minor)) return true;
             return false;
         }
         public static bool operator !=(DBVersion v1, DBVersion v2)
         {
+            if (((object)v1 == null) || ((object)v2 == null)) return (object)v1 != (object)v2;
             if ((v1.Major == v2.Major) && (v1.Minor == v2.Minor)) return false;
             return true;
         }
@@ -35,12 +36,11 @@ namespace ConverterDBPostgresqlZenlatorOffices.SQL
         }
 
         /// <summary>
-        /// The hash comes from the object reference, so equal versions can have different hashes
-        /// and should not be used as dictionary keys.
+        /// The hash comes from Major and Minor, so equal versions have equal hashes.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return Major.GetHashCode() ^ Minor.GetHashCode();
         }
 
 
