@@ -156,7 +156,7 @@ namespace ConverterDBPostgresqlZenlatorOffices
         {
             _valid = false;
             // Looks for the file beside the exe, as ConfigExist does, whatever the working directory.
-            var path = this.GetPathToConfig("program_config.xml");
+            var path = this.GetPathToConfig(XmlConfigName);
             if (!File.Exists(path)) { return false; }
 
             XDocument xml = XDocument.Load(path);

@@ -88,7 +88,7 @@ public partial class DbPourings
             // The value is read as DateTime ticks. A negative value, or one above
             // DateTime.MaxValue.Ticks, makes this constructor throw ArgumentOutOfRangeException,
             // so mapping such a row fails here.
-            var d = new DateTime(_DateTimeOperation);
+            _ = new DateTime(_DateTimeOperation);
         }
     }
 

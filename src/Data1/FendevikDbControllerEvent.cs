@@ -1,8 +1,6 @@
 using BLToolkit.DataAccess;
 using BLToolkit.Mapping;
 
-using System.Security.AccessControl;
-
 namespace ConverterDBPostgresqlZenlatorOffices.Data1
 {
     /// <summary>

@@ -15,8 +15,7 @@ public class FendevikDbSmartTRK
     /// </summary>
     public object Clone()
     {
-        object clone = this.MemberwiseClone();
-        return clone;
+        return this.MemberwiseClone();
     }
     #region Properties
 

@@ -65,7 +65,7 @@ namespace ConverterDBPostgresqlZenlatorOffices.Data2
     #region FendevikDB
     /// <summary>
     /// Database Schema FendevikDB
-    /// Depends on: System.Data.Common, BLToolkit.Data.DataProvider.DataProviderBase, BLToolkit.Data.DataProvider.DataProviderBase
+    /// Depends on: System.Data.Common, BLToolkit.Data.DataProvider.DataProviderBase
     /// </summary>
     public class FendevikDB : DbManager
     {

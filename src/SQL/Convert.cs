@@ -1,5 +1,4 @@
 using System;
-using ConverterDBPostgresqlZenlatorOffices.SQL;
 namespace ConverterDBPostgresqlZenlatorOffices.SQL
 {
     public class Convert
@@ -10,7 +9,7 @@ namespace ConverterDBPostgresqlZenlatorOffices.SQL
         /// </summary>
         public static String ToDouble(String s)
         {
-            return (s.Replace(",", "."));
+            return s.Replace(",", ".");
         }
     }
 }
